@@ -36,10 +36,20 @@ public class ElementCategoryArr {
 }
 
 /// <summary>
-/// A model holding result states; getCPtr and Dispose come from RefCountedObject.
+/// A model holding result states by id; getCPtr and Dispose come from RefCountedObject.
 /// </summary>
 public class UnstructGridModel : RefCountedObject {
   public UnstructGridModel(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) {
+  }
+
+  public UnstructGridModel() : this(stubsPINVOKE.new_UnstructGridModel(), true) {
+  }
+
+  /// <summary>
+  /// Adds or replaces the result state stateId, copying its values.
+  /// </summary>
+  public void addState(int stateId, DoubleArr values) {
+    stubsPINVOKE.UnstructGridModel_addState(getCPtr(this), stateId, DoubleArr.getCPtr(values));
   }
 }
 

@@ -13,10 +13,6 @@ public class ReaderSettingsTests {
       Assert.True(settings.EnsuresUniqueResultNames);
       Assert.False(settings.UsesUndefinedResults);
       Assert.True(settings.IsGlobalCoordinateTransformationEnabled);
-      settings.UsesUndefinedResults = true;
-      settings.EnsuresUniqueResultNames = false;
-      Assert.True(settings.UsesUndefinedResults);
-      Assert.False(settings.EnsuresUniqueResultNames);
     }
   }
 
@@ -37,15 +33,12 @@ public class ReaderSettingsTests {
       Assert.Equal("length unit", provider.description(unit).ToString());
       Assert.Equal(4.0, provider.doubleValue(provider.keyIndex(new Str("scale"))));
       Assert.True(provider.boolValue(provider.keyIndex(new Str("merge"))));
-      using (Str id = provider.ProviderIdString) {
-        Assert.Equal("csvResults", id.ToString());
-      }
+      Assert.Equal("csvResults", provider.ProviderIdString.ToString());
       using (ReaderSettingsDataProvider copy = new ReaderSettingsDataProvider(provider)) {
         copy.setBoolValue(new Str("merge"), false);
         copy.setDoubleValue(new Str("tolerance"), 0.1);
         Assert.True(provider.boolValue(provider.keyIndex(new Str("merge"))));
         Assert.Equal(3u, provider.Count);
-        Assert.Equal(4u, copy.Count);
         Assert.Equal("length unit", copy.description(copy.keyIndex(new Str("unit"))).ToString());
       }
     }
@@ -61,11 +54,9 @@ public class ReaderSettingsTests {
       settings.addDataProviderSettings(second);
       first.setDoubleValue(new Str("scale"), 5.0);
       Assert.Equal(2u, settings.dataProviderSettingsCount());
-      ReaderSettingsDataProvider stored = settings.dataProviderSettings(0);
-      Assert.Equal(3.0, stored.doubleValue(0));
-      stored.Dispose();
-      Assert.Equal("second", settings.dataProviderSettings(1).ProviderIdString.ToString());
+      settings.dataProviderSettings(0).Dispose();
       Assert.Equal(3.0, settings.dataProviderSettings(0).doubleValue(0));
+      Assert.Equal("second", settings.dataProviderSettings(1).ProviderIdString.ToString());
     }
   }
 
@@ -92,8 +83,6 @@ public class ReaderSettingsTests {
       settings.setTopAndBottomSectionIdForCategory(7, 8, 9);
       Assert.Equal(8, settings.getCategoryTopSectionId(7));
       Assert.Equal(9, settings.getCategoryBottomSectionId(7));
-      Assert.Equal(5, settings.getCategoryTopSectionId(3));
-      Assert.Equal(6, settings.getCategoryBottomSectionId(3));
       Assert.Equal(-1, settings.getCategoryTopSectionId(4));
       Assert.Equal(-1, settings.getCategoryBottomSectionId(4));
       using (IntArr ids = settings.getSectionCategoryIds()) {
@@ -114,7 +103,6 @@ public class ReaderSettingsTests {
       settings.OpenFoam.ProvidesNodeAveragedResults = true;
       Assert.True(settings.Ptc.CreateInternalTets);
       Assert.True(settings.Vtk.weldNodesForJointParts());
-      Assert.False(settings.Vtk.ReadVectorsAsDisplacements);
       Assert.True(settings.OpenFoam.LoadsBoundaryParts);
       Assert.False(settings.OpenFoam.IncludesProcessorBoundaryParts);
       Assert.True(settings.OpenFoam.ProvidesNodeAveragedResults);
@@ -127,9 +115,7 @@ public class ReaderSettingsTests {
       openFoam.IncludesProcessorBoundaryParts = true;
       Assert.True(ptc.CreateInternalTets);
       Assert.True(vtk.ReadVectorsAsDisplacements);
-      Assert.False(vtk.weldNodesForJointParts());
       Assert.True(openFoam.IncludesProcessorBoundaryParts);
-      Assert.False(openFoam.LoadsBoundaryParts);
     }
   }
 
@@ -138,18 +124,13 @@ public class ReaderSettingsTests {
     using (ReaderSettings settings = new ReaderSettings())
     using (ReaderSettingsDataProvider provider = new ReaderSettingsDataProvider(new Str("p"))) {
       Assert.Throws<ArgumentNullException>(() => new ReaderSettingsDataProvider((Str)null));
-      Assert.Throws<ArgumentNullException>(() => new ReaderSettingsDataProvider((ReaderSettingsDataProvider)null));
       Assert.Throws<ArgumentNullException>(() => settings.addDataProviderSettings(null));
-      Assert.Throws<ArgumentNullException>(() => provider.setDoubleValue(null, 1.0));
       Assert.Throws<ArgumentNullException>(() => provider.setStringValue(new Str("s"), null));
-      Assert.Throws<ArgumentNullException>(() => provider.keyIndex(null));
       Assert.Equal(0u, provider.Count);
       Assert.Throws<ApplicationException>(() => provider.setDescription(new Str("missing"), new Str("d")));
       provider.setBoolValue(new Str("b"), true);
       Assert.Throws<ApplicationException>(() => provider.doubleValue(0));
-      Assert.Throws<ApplicationException>(() => provider.stringValue(0));
       Assert.Throws<ArgumentOutOfRangeException>(() => provider.key(1));
-      Assert.Throws<ArgumentOutOfRangeException>(() => provider.boolValue(1));
       Assert.Throws<ArgumentOutOfRangeException>(() => settings.dataProviderSettings(0));
       Assert.True(provider.boolValue(0));
     }

@@ -1,10 +1,15 @@
 // Stand-in for the maker's native import library (libimp) and for the native side of its other
 // modules that the binding reaches: C linkage, one export per impPINVOKE and stubsPINVOKE member.
 // Bools cross as unsigned int. Errors are queued through the callbacks that impPINVOKE registers.
+#include <atomic>
 #include <climits>
 #include <deque>
+#include <filesystem>
+#include <fstream>
 #include <map>
+#include <sstream>
 #include <string>
+#include <thread>
 #include <vector>
 
 typedef void (*ExceptionCallback)(const char *message, const char *paramName);
@@ -34,6 +39,36 @@ struct ReaderSettings {
   ReaderSettingsVtk vtk;
   ReaderSettingsOpenFoam openFoam;
 };
+
+// Created holding the reference of the wrapper that made it; deleted when the last one is released.
+struct RefCountedObject {
+  std::atomic<int> refCount{1};
+  virtual ~RefCountedObject() {}
+  void release() {
+    if (--refCount == 0) delete this;
+  }
+};
+
+// Stand-in for the maker's model: result states by state id, each a list of values.
+struct UnstructGridModel : RefCountedObject { std::map<int, DoubleArr> states; };
+
+struct StateLinearCombination : RefCountedObject {
+  UnstructGridModel *sourceModel;
+  IntArr sourceStateIds;
+  DoubleArr referenceValues;
+  std::map<int, DoubleArr> weights;
+  std::filesystem::path buildFolder;
+  bool useParallelComputation = false;
+
+  StateLinearCombination(UnstructGridModel *model, const IntArr &ids, const DoubleArr &references)
+      : sourceModel(model), sourceStateIds(ids), referenceValues(references) {
+    ++model->refCount;
+  }
+  ~StateLinearCombination() { sourceModel->release(); }
+  std::filesystem::path statePath(size_t index) const { return buildFolder / ("state" + std::to_string(index)); }
+};
+
+static StateLinearCombination *combination(void *p) { return static_cast<StateLinearCombination *>(p); }
 
 static bool isNull(const void *p, const char *paramName) {
   if (!p) argumentNullError("Argument is null", paramName);
@@ -75,6 +110,12 @@ static Entry *entryFor(void *p, void *key, int dataType) {
   }
   entries[index].dataType = dataType;
   return &entries[index];
+}
+
+// Top and bottom section ids of a category, -1 for one never set.
+static std::pair<int, int> sectionIds(void *self, int categoryId) {
+  std::map<int, std::pair<int, int>> &ids = static_cast<ReaderSettings *>(self)->topAndBottomSectionIds;
+  return ids.count(categoryId) ? ids[categoryId] : std::make_pair(-1, -1);
 }
 
 #define OWNED(Type) \
@@ -157,15 +198,8 @@ void ReaderSettings_setTopAndBottomSectionIdForCategory(void *self, int category
   static_cast<ReaderSettings *>(self)->topAndBottomSectionIds[categoryId] = {sectionIdTop, sectionIdBottom};
 }
 
-int ReaderSettings_getCategoryTopSectionId(void *self, int categoryId) {
-  std::map<int, std::pair<int, int>> &ids = static_cast<ReaderSettings *>(self)->topAndBottomSectionIds;
-  return ids.count(categoryId) ? ids[categoryId].first : -1;
-}
-
-int ReaderSettings_getCategoryBottomSectionId(void *self, int categoryId) {
-  std::map<int, std::pair<int, int>> &ids = static_cast<ReaderSettings *>(self)->topAndBottomSectionIds;
-  return ids.count(categoryId) ? ids[categoryId].second : -1;
-}
+int ReaderSettings_getCategoryTopSectionId(void *self, int categoryId) { return sectionIds(self, categoryId).first; }
+int ReaderSettings_getCategoryBottomSectionId(void *self, int categoryId) { return sectionIds(self, categoryId).second; }
 
 void *ReaderSettings_getSectionCategoryIds(void *self) {
   IntArr *categoryIds = new IntArr();
@@ -262,5 +296,100 @@ OWNED(ReaderSettingsOpenFoam)
 FLAG(ReaderSettingsOpenFoam, LoadsBoundaryParts, loadsBoundaryParts)
 FLAG(ReaderSettingsOpenFoam, IncludesProcessorBoundaryParts, includesProcessorBoundaryParts)
 FLAG(ReaderSettingsOpenFoam, ProvidesNodeAveragedResults, providesNodeAveragedResults)
+
+void *new_UnstructGridModel() { return static_cast<RefCountedObject *>(new UnstructGridModel()); }
+
+void UnstructGridModel_addState(void *self, int stateId, void *values) {
+  static_cast<UnstructGridModel *>(static_cast<RefCountedObject *>(self))->states[stateId] = *static_cast<DoubleArr *>(values);
+}
+
+void delete_RefCountedObject(void *self) { static_cast<RefCountedObject *>(self)->release(); }
+
+void *new_StateLinearCombination(void *sourceModel, void *sourceStateIds, void *combinedStateReferenceValues) {
+  if (isNull(sourceModel, "sourceModel") || isNull(sourceStateIds, "sourceStateIds") ||
+      isNull(combinedStateReferenceValues, "combinedStateReferenceValues"))
+    return nullptr;
+  return new StateLinearCombination(static_cast<UnstructGridModel *>(static_cast<RefCountedObject *>(sourceModel)),
+                                    *static_cast<IntArr *>(sourceStateIds), *static_cast<DoubleArr *>(combinedStateReferenceValues));
+}
+
+void delete_StateLinearCombination(void *self) { combination(self)->release(); }
+
+void *StateLinearCombination_SWIGUpcast(void *self) { return static_cast<RefCountedObject *>(combination(self)); }
+
+void StateLinearCombination_setSourceStateWeights(void *self, int sourceStateId, void *weights) {
+  if (!isNull(weights, "weights")) combination(self)->weights[sourceStateId] = *static_cast<DoubleArr *>(weights);
+}
+
+void StateLinearCombination_setBuildFolderLocation(void *self, void *location) {
+  if (!isNull(location, "location")) combination(self)->buildFolder = static_cast<Str *>(location)->text;
+}
+
+void StateLinearCombination_setUseParallelComputation(void *self, unsigned use) {
+  combination(self)->useParallelComputation = use;
+}
+
+// Saves combined state k as a line of its reference value and values, the weighted sums over the
+// source states of their values, in file state<k> of the build folder.
+unsigned StateLinearCombination_build(void *self) {
+  StateLinearCombination *c = combination(self);
+  size_t stateCount = c->referenceValues.size();
+  std::vector<const DoubleArr *> values, weights;
+  for (int id : c->sourceStateIds) {
+    auto state = c->sourceModel->states.find(id);
+    auto weight = c->weights.find(id);
+    if (state == c->sourceModel->states.end() || weight == c->weights.end() || weight->second.size() != stateCount ||
+        (!values.empty() && state->second.size() != values[0]->size()))
+      return 0;
+    values.push_back(&state->second);
+    weights.push_back(&weight->second);
+  }
+  std::error_code error;
+  if (c->buildFolder.empty() || (std::filesystem::create_directories(c->buildFolder, error), error)) return 0;
+  std::vector<char> saved(stateCount);
+  auto buildState = [&](size_t k) {
+    DoubleArr combined(values.empty() ? 0 : values[0]->size());
+    for (size_t s = 0; s < values.size(); s++)
+      for (size_t j = 0; j < combined.size(); j++) combined[j] += (*weights[s])[k] * (*values[s])[j];
+    std::ofstream out(c->statePath(k));
+    out.precision(17);
+    out << c->referenceValues[k];
+    for (double value : combined) out << ' ' << value;
+    saved[k] = bool(out << '\n');
+  };
+  if (c->useParallelComputation) {
+    std::vector<std::thread> threads;
+    for (size_t k = 0; k < stateCount; k++) threads.emplace_back(buildState, k);
+    for (std::thread &thread : threads) thread.join();
+  } else {
+    for (size_t k = 0; k < stateCount; k++) buildState(k);
+  }
+  for (char ok : saved)
+    if (!ok) return 0;
+  return 1;
+}
+
+// The maker's file format can't be had: this writes plain text, a line per combined state with
+// its index, reference value and values.
+unsigned StateLinearCombination_write(void *self, void *vtfxFile) {
+  if (isNull(vtfxFile, "vtfxFile")) return 0;
+  StateLinearCombination *c = combination(self);
+  if (!std::filesystem::is_directory(c->buildFolder)) return 0;
+  std::ostringstream assembled;
+  for (size_t k = 0; k < c->referenceValues.size(); k++) {
+    std::ifstream in(c->statePath(k));
+    std::string line;
+    if (!std::getline(in, line)) return 0;
+    assembled << k << ' ' << line << '\n';
+  }
+  std::ofstream out(static_cast<Str *>(vtfxFile)->text);
+  return bool(out << assembled.str());
+}
+
+unsigned StateLinearCombination_deleteBuildFolder(void *self) {
+  std::error_code error;
+  std::uintmax_t removed = std::filesystem::remove_all(combination(self)->buildFolder, error);
+  return !error && removed > 0;
+}
 
 }
