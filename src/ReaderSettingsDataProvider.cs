@@ -132,9 +132,9 @@ public class ReaderSettingsDataProvider : IDisposable {
   public Str ProviderIdString {
     get {
       global::System.IntPtr cPtr = impPINVOKE.ReaderSettingsDataProvider_ProviderIdString_get(swigCPtr);
-      // Unlike key and stringValue, this Str owns its memory and frees it on Dispose. A zero
+      // Like key and stringValue, this Str points into the provider and does not own its memory. A zero
       // pointer yields null.
-      Str ret = (cPtr == global::System.IntPtr.Zero) ? null : new Str(cPtr, true);if (impPINVOKE.SWIGPendingException.Pending) throw impPINVOKE.SWIGPendingException.Retrieve(); return ret;
+      Str ret = (cPtr == global::System.IntPtr.Zero) ? null : new Str(cPtr, false);if (impPINVOKE.SWIGPendingException.Pending) throw impPINVOKE.SWIGPendingException.Retrieve(); return ret;
     } 
   }
 

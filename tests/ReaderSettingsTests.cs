@@ -33,6 +33,7 @@ public class ReaderSettingsTests {
       Assert.Equal("length unit", provider.description(unit).ToString());
       Assert.Equal(4.0, provider.doubleValue(provider.keyIndex(new Str("scale"))));
       Assert.True(provider.boolValue(provider.keyIndex(new Str("merge"))));
+      provider.ProviderIdString.Dispose();
       Assert.Equal("csvResults", provider.ProviderIdString.ToString());
       using (ReaderSettingsDataProvider copy = new ReaderSettingsDataProvider(provider)) {
         copy.setBoolValue(new Str("merge"), false);

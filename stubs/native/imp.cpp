@@ -274,7 +274,7 @@ void ReaderSettingsDataProvider_setDescription(void *self, void *key, void *desc
 
 unsigned ReaderSettingsDataProvider_Count_get(void *self) { return provider(self)->entries.size(); }
 
-void *ReaderSettingsDataProvider_ProviderIdString_get(void *self) { return new Str(provider(self)->providerId); }
+void *ReaderSettingsDataProvider_ProviderIdString_get(void *self) { return &provider(self)->providerId; }
 
 void delete_ReaderSettingsMarc(void *self) { delete static_cast<ReaderSettingsMarc *>(self); }
 
