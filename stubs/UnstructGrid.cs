@@ -27,11 +27,11 @@ public class ElementCategoryArr {
   }
 
   public Element.Category get(uint index) {
-    return (Element.Category)stubsPINVOKE.ElementCategoryArr_get(swigCPtr, index);
+    return (Element.Category)stubsPINVOKE.IntArr_get(swigCPtr, index);
   }
 
   public uint count() {
-    return stubsPINVOKE.ElementCategoryArr_count(swigCPtr);
+    return stubsPINVOKE.IntArr_count(swigCPtr);
   }
 }
 

@@ -27,8 +27,6 @@ class stubsPINVOKE {
   [DllImport("imp")] public static extern IntPtr new_UnstructGridModel();
   [DllImport("imp")] public static extern void UnstructGridModel_addState(HandleRef self, int stateId, HandleRef values);
 
-  [DllImport("imp")] public static extern int ElementCategoryArr_get(HandleRef self, uint index);
-  [DllImport("imp")] public static extern uint ElementCategoryArr_count(HandleRef self);
 }
 
 }

@@ -151,9 +151,6 @@ const char *Str_toString(void *self) { return static_cast<Str *>(self)->text.c_s
 ARRAY(IntArr, int)
 ARRAY(DoubleArr, double)
 
-int ElementCategoryArr_get(void *self, unsigned index) { return (*static_cast<std::vector<int> *>(self))[index]; }
-unsigned ElementCategoryArr_count(void *self) { return static_cast<std::vector<int> *>(self)->size(); }
-
 OWNED(ReaderSettings)
 FLAG(ReaderSettings, EnsuresUniqueResultNames, ensuresUniqueResultNames)
 FLAG(ReaderSettings, UsesUndefinedResults, usesUndefinedResults)
